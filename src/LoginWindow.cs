@@ -63,7 +63,7 @@ namespace App.Login
         {
             if (e.Key == Key.Return)
             {
-                OnLoginClick(null, null);
+                OnLoginClick(null, (System.Windows.RoutedEventArgs)null);
             }
         }
 
