@@ -10,7 +10,7 @@ namespace App.Login
         /// <summary>
         /// 在后台线程运行 start，运行期间禁用 owner
         /// </summary>
-        public static void kh(Window owner, ThreadStart start)
+        public static void RunInBackground(Window owner, ThreadStart start)
         {
             owner.IsEnabled = false;
             Thread thread = new Thread(() =>

@@ -10,7 +10,7 @@ namespace App.Login
             /// <summary>
             /// 登录（在后台线程运行），成功则打开主窗口
             /// </summary>
-            public void xc()
+            public void SignIn()
             {
                 PendingLogin pending = new PendingLogin();
                 pending.Context = this;

@@ -42,7 +42,7 @@ namespace App.Login
             context.Owner = this;
             context.UserName = this.UserNameBox.Text;
             context.Password = this.PasswordInput.Password;
-            Catalog.kh(this, new ThreadStart(context.xc));
+            Catalog.RunInBackground(this, new ThreadStart(context.SignIn));
         }
 
         /// <summary>
