@@ -14,7 +14,7 @@ namespace App.Login
             {
                 PendingLogin pending = new PendingLogin();
                 pending.Context = this;
-                pending.Session = az.SignIn(UserName, Password);
+                pending.Session = LoginSession.SignIn(UserName, Password);
                 Owner.Dispatcher.Invoke(new Action(() =>
                 {
                     if (pending.Session == null)

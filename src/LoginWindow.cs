@@ -138,7 +138,7 @@ namespace App.Login
 
         private sealed class PendingLogin
         {
-            public az Session;
+            public LoginSession Session;
             public LoginContext Context;
 
             public PendingLogin()
