@@ -59,11 +59,11 @@ namespace App.Login
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void OnLoginClick(object sender, System.Windows.Input.KeyEventArgs e)
+        private void OnPasswordKeyDown(object sender, System.Windows.Input.KeyEventArgs e)
         {
             if (e.Key == Key.Return)
             {
-                OnLoginClick(null, (System.Windows.RoutedEventArgs)null);
+                OnLoginClick(null, null);
             }
         }
 
@@ -103,7 +103,7 @@ namespace App.Login
                     return;
                 case 3:
                     this.PasswordInput = (System.Windows.Controls.PasswordBox)target;
-                    this.PasswordInput.KeyDown += new System.Windows.Input.KeyEventHandler(this.OnLoginClick);
+                    this.PasswordInput.KeyDown += new System.Windows.Input.KeyEventHandler(this.OnPasswordKeyDown);
                     return;
                 case 4:
                     ((System.Windows.Controls.Button)target).Click += new System.Windows.RoutedEventHandler(this.OnLoginClick);
