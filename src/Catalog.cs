@@ -27,7 +27,7 @@ namespace App.Login
         /// </summary>
         public static string JustGetPath(string value)
         {
-            return Path.Combine(Path.GetDirectoryName(AppPaths.RootPath), value);
+            return Path.Combine(Path.GetDirectoryName(AppPaths.DataFilePath), value);
         }
     }
 }

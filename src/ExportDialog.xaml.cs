@@ -26,8 +26,8 @@ namespace App.Login{
             var ds = TreeViewHelper.GetDataProvider();
             this.itemsTree.DataContext = ds;
             binding.Source = ds;
-            binding.XPath = string.Format(AppPaths.TempPath, SourceElement.GetAttribute(AppPaths.NameAttribute));
-            var item = this.itemsTree.Resources[AppPaths.UserUrl] as HierarchicalDataTemplate;
+            binding.XPath = string.Format(AppPaths.ChildrenXPath, SourceElement.GetAttribute(AppPaths.NameAttribute));
+            var item = this.itemsTree.Resources[AppPaths.ItemTemplateKey] as HierarchicalDataTemplate;
             this.itemsTree.ItemTemplate = item;
             itemsTree.SetBinding(ItemsControl.ItemsSourceProperty, binding);
         }

@@ -29,7 +29,7 @@ namespace App.Login{
         }
 
         private void FormatQuote_Click(object sender, RoutedEventArgs e) {
-            DataSaver.SaveDocument(AppPaths.RootPath);
+            DataSaver.SaveDocument(AppPaths.DataFilePath);
             formatTextBox(inputBox);
         }
 

@@ -16,7 +16,7 @@ namespace App.Login
             if (provider == null)
             {
                 XmlDocument doc = new XmlDocument();
-                doc.Load(AppPaths.RootPath);
+                doc.Load(AppPaths.DataFilePath);
                 provider = new XmlDataProvider { Document = doc };
             }
             return provider;
@@ -25,7 +25,7 @@ namespace App.Login
         public static void RemoveNode(XmlElement node)
         {
             node.ParentNode.RemoveChild(node);
-            DataSaver.SaveDocument(AppPaths.RootPath);
+            DataSaver.SaveDocument(AppPaths.DataFilePath);
         }
 
         /// <summary>
@@ -37,7 +37,7 @@ namespace App.Login
             XmlElement target = (XmlElement)tv.SelectedItem;
             XmlNode before = index >= 0 && index < target.ChildNodes.Count ? target.ChildNodes[index] : null;
             target.InsertBefore(node.CloneNode(true), before);
-            DataSaver.SaveDocument(AppPaths.RootPath);
+            DataSaver.SaveDocument(AppPaths.DataFilePath);
         }
     }
 }

@@ -23,7 +23,7 @@ namespace App.Login{
             var binding = new Binding();
             var ds = TreeViewHelper.GetDataProvider();
             binding.Source = ds;
-            binding.XPath = string.Format(AppPaths.TempPath, tv.Resources[AppPaths.SelectElement]);
+            binding.XPath = string.Format(AppPaths.ChildrenXPath, tv.Resources[AppPaths.SelectElement]);
             this.SetBinding(UserControl.DataContextProperty, binding);
         }
 
