@@ -15,7 +15,7 @@ namespace App.Login{
             targetNameBlock.Text = _xml.GetAttribute(AppPaths.NameAttribute);
         }
 
-        private void btnDefine_Click(object sender, RoutedEventArgs e)
+        private void btnConfirm_Click(object sender, RoutedEventArgs e)
         {
             bool bl = false;
             foreach(Window item in Application.Current.Windows) {

@@ -39,7 +39,7 @@ namespace App.Login{
             if (System.Windows.Forms.DialogResult.Cancel == R) return;
             string folderPath = fb.SelectedPath.Trim();
             if(this.concatenateRadio.IsChecked==true) mergeFile(folderPath);
-            else spereteFile(folderPath);
+            else separateFile(folderPath);
             this.Close();
         }
 
@@ -65,7 +65,7 @@ namespace App.Login{
             File.WriteAllText(Path.Combine(folderPath,mergerName+csInitCode.txtExText),str);
         }
 
-        private void spereteFile(string folderPath)
+        private void separateFile(string folderPath)
         {
             string mergerName = SourceElement.GetAttribute(AppPaths.NameAttribute);
             foreach (XmlElement xe in this.itemsTree.Items) {

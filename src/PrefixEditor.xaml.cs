@@ -21,7 +21,7 @@ namespace App.Login{
             formatTextBox(inputBox);
         }
 
-        private void btnImportIntoTree_Click(object sender, RoutedEventArgs e)
+        private void btnFormatTab_Click(object sender, RoutedEventArgs e)
         {
             var mainW = Window.GetWindow(this) as MainWindow;
             var item = mainW.ItemsTabControl.SelectedItem as EditableItem;

@@ -27,7 +27,7 @@ namespace App.Login{
             this.SetBinding(UserControl.DataContextProperty, binding);
         }
 
-        private void btnMergerSend_Click(object sender, RoutedEventArgs e)
+        private void btnInsert_Click(object sender, RoutedEventArgs e)
         {
             var sourceNode = elementBox.SelectedItem as XmlElement;
             TreeViewHelper.InsertNode(tv, sourceNode, indexBox.SelectedIndex);
