@@ -27,16 +27,14 @@ namespace App.Login{
             this.itemsTree.DataContext = ds;
             binding.Source = ds;
             binding.XPath = string.Format(AppPaths.ChildrenXPath, SourceElement.GetAttribute(AppPaths.NameAttribute));
-            var item = this.itemsTree.Resources[AppPaths.ItemTemplateKey] as HierarchicalDataTemplate;
-            this.itemsTree.ItemTemplate = item;
+            this.itemsTree.ItemTemplate = this.itemsTree.Resources[AppPaths.ItemTemplateKey] as HierarchicalDataTemplate;
             itemsTree.SetBinding(ItemsControl.ItemsSourceProperty, binding);
         }
 
         private void btnSetPath_Click(object sender, RoutedEventArgs e)
         {
             var fb = new System.Windows.Forms.FolderBrowserDialog();
-            var R= fb.ShowDialog();
-            if (System.Windows.Forms.DialogResult.Cancel == R) return;
+            if (fb.ShowDialog() == System.Windows.Forms.DialogResult.Cancel) return;
             string folderPath = fb.SelectedPath.Trim();
             if(this.concatenateRadio.IsChecked==true) mergeFile(folderPath);
             else separateFile(folderPath);
@@ -45,16 +43,13 @@ namespace App.Login{
 
         private void mergeFile(string folderPath) {
             string mergerName = SourceElement.GetAttribute(AppPaths.NameAttribute);
-            string str;
-            str = string.Empty;
+            string str = string.Empty;
             foreach (XmlElement xe in this.itemsTree.Items)
             {
-                string txt_head_when_merger = string.Format(@"{0}{1}",  xe.GetAttribute(AppPaths.NameAttribute),Environment.NewLine);
-                str += txt_head_when_merger;
+                str += string.Format(@"{0}{1}",  xe.GetAttribute(AppPaths.NameAttribute),Environment.NewLine);
                 foreach (XmlElement xe1 in xe.ChildNodes)
                 {
-                    string txt_fileName = string.Format(@"使用模板 [{0}] 制作的文本：{1}", xe.GetAttribute(AppPaths.NameAttribute),Environment.NewLine);
-                    str += txt_fileName;
+                    str += string.Format(@"使用模板 [{0}] 制作的文本：{1}", xe.GetAttribute(AppPaths.NameAttribute),Environment.NewLine);
                     var FilePath = Catalog.JustGetPath(xe1.GetAttribute(AppPaths.ValueAttribute));
                     if( File.Exists( FilePath )) {
                         var fileText = File.ReadAllText(FilePath);
