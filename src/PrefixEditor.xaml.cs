@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Markup;
@@ -41,7 +40,7 @@ namespace App.Login{
                     cols.Add(str.Trim());
             }
             if(prefixToggle.IsChecked.Value)
-                for (int i = 0; i < cols.Count(); i++)
+                for (int i = 0; i < cols.Count; i++)
                     cols[i] = $"\"{cols[i]}";
             tb.Text = string.Join(System.Environment.NewLine, cols);
         }        
